@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class MethodLibrary
+{
+    public static RuntimePlatform GetPlaform()
+    {
+        return Application.platform;
+    }
+}
